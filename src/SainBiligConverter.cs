@@ -620,10 +620,10 @@ namespace ToUnicodeMongolian
             if (returnVal.Length > 0)
             {
                 //ᠡ-ийг ᠠ, ᠦ-ийг ᠤ болгов
-                if (temp.IndexOf("\uE264") >= 0
-                    || temp.IndexOf("\uE26C") >= 0
-                    || temp.IndexOf("\uE26D") >= 0
-                    || temp.IndexOf("\uE270") >= 0)
+                if (temp.IndexOf('\uE264') >= 0
+                    || temp.IndexOf('\uE26C') >= 0
+                    || temp.IndexOf('\uE26D') >= 0
+                    || temp.IndexOf('\uE270') >= 0)
                 {
                     returnVal = returnVal.Replace("ᠡ", "ᠠ");
                     returnVal = returnVal.Replace("ᠦ", "ᠤ");
@@ -631,12 +631,12 @@ namespace ToUnicodeMongolian
                 else
                     //ᠠ-ийг ᠡ, ᠤ-ийг ᠦ болгов
                     if (vowelModification || returnVal[0] == '\u1821'
-                        || temp.IndexOf("\uE265") >= 0
-                        || temp.IndexOf("\uE266") >= 0
-                        || temp.IndexOf("\uE267") >= 0
-                        || temp.IndexOf("\uE268") >= 0
-                        || temp.IndexOf("\uE26B") >= 0
-                        || temp.IndexOf("\uE26F") >= 0)
+                        || temp.IndexOf('\uE265') >= 0
+                        || temp.IndexOf('\uE266') >= 0
+                        || temp.IndexOf('\uE267') >= 0
+                        || temp.IndexOf('\uE268') >= 0
+                        || temp.IndexOf('\uE26B') >= 0
+                        || temp.IndexOf('\uE26F') >= 0)
                     {
                         returnVal = returnVal.Replace("ᠠ", "ᠡ");
                         returnVal = returnVal.Replace("ᠤ", "ᠦ");
