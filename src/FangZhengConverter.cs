@@ -275,9 +275,7 @@ namespace ToUnicodeMongolian
                     {
                         i++;
                         c1 = 0xff & fileContents[i];
-                        c2 = 0xff & fileContents[i + 1];
                     }
-                    i++;
                 }
                 else if (curChar >= 0x22 && curChar <= 0x7E)
                 {
