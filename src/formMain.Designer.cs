@@ -85,6 +85,7 @@ namespace ToUnicodeMongolian
             this.menkSoftToolStripButton.Text = "MenkSoft";
             this.menkSoftToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.menkSoftToolStripButton.ToolTipText = "Convert MenkSoft text to Unicode";
+            this.menkSoftToolStripButton.Click += new System.EventHandler(this.menkSoftToolStripButton_Click);
             // 
             // sianBiligToolStripButton
             // 
@@ -95,6 +96,7 @@ namespace ToUnicodeMongolian
             this.sianBiligToolStripButton.Text = "SianBilig";
             this.sianBiligToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.sianBiligToolStripButton.ToolTipText = "Convert SainBilig text to Unicode";
+            this.sianBiligToolStripButton.Click += new System.EventHandler(this.sianBiligToolStripButton_Click);
             // 
             // fangZhengToolStripButton
             // 
@@ -105,6 +107,7 @@ namespace ToUnicodeMongolian
             this.fangZhengToolStripButton.Text = "FangZheng";
             this.fangZhengToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.fangZhengToolStripButton.ToolTipText = "Open a FangZheng 2000 file and convert it to Unicode";
+            this.fangZhengToolStripButton.Click += new System.EventHandler(this.fangZhengToolStripButton_Click);
             // 
             // toolStripSeparator1
             // 
