@@ -122,6 +122,7 @@ namespace ToUnicodeMongolian
             this.copyToolStripButton.Size = new System.Drawing.Size(36, 52);
             this.copyToolStripButton.Text = "Copy";
             this.copyToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.copyToolStripButton.Click += new System.EventHandler(this.copyToolStripButton_Click);
             // 
             // pasteToolStripButton
             // 
@@ -131,6 +132,7 @@ namespace ToUnicodeMongolian
             this.pasteToolStripButton.Size = new System.Drawing.Size(39, 52);
             this.pasteToolStripButton.Text = "Paste";
             this.pasteToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.pasteToolStripButton.Click += new System.EventHandler(this.pasteToolStripButton_Click);
             // 
             // saveToolStripButton
             // 
@@ -140,6 +142,7 @@ namespace ToUnicodeMongolian
             this.saveToolStripButton.Size = new System.Drawing.Size(36, 52);
             this.saveToolStripButton.Text = "Save";
             this.saveToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.saveToolStripButton.Click += new System.EventHandler(this.saveToolStripButton_Click);
             // 
             // toolStripSeparator2
             // 
@@ -154,6 +157,7 @@ namespace ToUnicodeMongolian
             this.fontToolStripButton.Size = new System.Drawing.Size(36, 52);
             this.fontToolStripButton.Text = "Font";
             this.fontToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.fontToolStripButton.Click += new System.EventHandler(this.fontToolStripButton_Click);
             // 
             // helpToolStripButton
             // 
@@ -163,6 +167,7 @@ namespace ToUnicodeMongolian
             this.helpToolStripButton.Size = new System.Drawing.Size(36, 52);
             this.helpToolStripButton.Text = "Help";
             this.helpToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.helpToolStripButton.Click += new System.EventHandler(this.helpToolStripButton_Click);
             // 
             // closeToolStripButton
             // 
@@ -172,6 +177,7 @@ namespace ToUnicodeMongolian
             this.closeToolStripButton.Size = new System.Drawing.Size(40, 52);
             this.closeToolStripButton.Text = "Close";
             this.closeToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.closeToolStripButton.Click += new System.EventHandler(this.closeToolStripButton_Click);
             // 
             // almasToolStripLabel
             // 

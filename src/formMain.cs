@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace ToUnicodeMongolian
@@ -74,6 +75,68 @@ namespace ToUnicodeMongolian
         {
             inputTextBox.Text = FangZhengConverter.convert(File.ReadAllBytes(fileName), includeCommandCheckBox.Checked);
             convertInput(MenkSoftConverter.convert);
+        }
+
+        private void copyToolStripButton_Click(object sender, EventArgs e)
+        {
+            // Clipboard.SetText refuses an empty string.
+            if (outputTextBox.Text.Length > 0)
+            {
+                Clipboard.SetText(outputTextBox.Text);
+            }
+        }
+
+        private void pasteToolStripButton_Click(object sender, EventArgs e)
+        {
+            inputTextBox.Text = Clipboard.GetText();
+        }
+
+        private void saveToolStripButton_Click(object sender, EventArgs e)
+        {
+            if (outputTextBox.Text.Length == 0)
+            {
+                MessageBox.Show(this, "There is nothing to save.", Text);
+            }
+            else if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                saveOutput(saveFileDialog1.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the output's text to the file as UTF-8.
+        /// </summary>
+        internal void saveOutput(String fileName)
+        {
+            File.WriteAllText(fileName, outputTextBox.Text, Encoding.UTF8);
+        }
+
+        private void fontToolStripButton_Click(object sender, EventArgs e)
+        {
+            fontDialog1.Font = inputTextBox.Font;
+            if (fontDialog1.ShowDialog() == DialogResult.OK)
+            {
+                inputTextBox.Font = fontDialog1.Font;
+                outputTextBox.Font = fontDialog1.Font;
+            }
+        }
+
+        private void helpToolStripButton_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(this,
+                "MenkSoft, SianBilig: convert the text in the left box, in that font's codes, to Unicode in the right box.\r\n" +
+                "FangZheng: open a FangZheng 2000 file and convert it; the check box keeps its typesetting commands.\r\n" +
+                "Copy: copy the converted text to the clipboard.\r\n" +
+                "Paste: paste the clipboard's text into the left box.\r\n" +
+                "Save: save the converted text to a UTF-8 file.\r\n" +
+                "Font: choose the font of both boxes.\r\n" +
+                "Close: close the program.",
+                Text);
+        }
+
+        private void closeToolStripButton_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

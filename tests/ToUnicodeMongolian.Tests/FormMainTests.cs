@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -95,6 +96,47 @@ namespace ToUnicodeMongolian.Tests
 
                 Assert.Equal("", form.outputTextBox.Text);
             }
+        }
+
+        [Fact]
+        public void CopyThenPasteCarriesTheOutputThroughTheClipboard()
+        {
+            using (var form = new formMain())
+            {
+                form.outputTextBox.Text = "\u1820\u1828";
+                form.copyToolStripButton.PerformClick();
+                form.outputTextBox.Text = "";
+                form.copyToolStripButton.PerformClick();
+
+                form.pasteToolStripButton.PerformClick();
+
+                Assert.Equal("\u1820\u1828", form.inputTextBox.Text);
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheOutputAsUtf8()
+        {
+            string fileName = Path.GetTempFileName();
+            using (var form = new formMain())
+            {
+                form.outputTextBox.Text = "\u1820\u202f\u1833\u1824";
+
+                form.saveOutput(fileName);
+            }
+            Assert.Equal(Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes("\u1820\u202f\u1833\u1824")), File.ReadAllBytes(fileName));
+            File.Delete(fileName);
+        }
+
+        [Fact]
+        public void CloseDisposesTheWindow()
+        {
+            var form = new formMain();
+            form.Show();
+
+            form.closeToolStripButton.PerformClick();
+
+            Assert.True(form.IsDisposed);
         }
     }
 }
