@@ -269,9 +269,8 @@ namespace ToUnicodeMongolian
                 }
                 else if (curChar == 0x5B)
                 {
-                    i++;
-                    c1 = 0xff & fileContents[i];
-                    while (c1 != 0x5D)
+                    // An unterminated bracket skips the rest of the file.
+                    while (c1 != 0x5D && i < fileContents.Length - 1)
                     {
                         i++;
                         c1 = 0xff & fileContents[i];

@@ -103,9 +103,10 @@ class MenkSoftConverter {
 
     /// <summary>
     /// Converts one line of legacy text. The line is trimmed first, so leading and trailing
-    /// whitespace is dropped from the result. Glyph codes are gathered into a word that is
-    /// converted as one unit; every other character ends the current word and is converted on its
-    /// own. Throws on a null line; an empty line gives an empty string.
+    /// whitespace is dropped from the result. Glyph codes and the separator glyph are gathered
+    /// into a word that is converted as one unit; every other character ends the current word and
+    /// is converted on its own, or with its twin when two like bracket glyphs stand together.
+    /// Throws on a null line; an empty line gives an empty string.
     /// </summary>
     public static string convert(string lineOfText)
     {
@@ -125,7 +126,7 @@ class MenkSoftConverter {
         {
           nch = line[i+1];
         }
-        if(isMenkSoftMonglianCharacter(ch))
+        if(isMenkSoftMonglianCharacter(ch) || ch == 0xE263)
         {
           word.Append(ch);
           // A word is closed early when ch is a word-final glyph, unless the next code is one of
@@ -148,10 +149,19 @@ class MenkSoftConverter {
             sb.Append(convertMenkSoftToMongolOneWord(word.ToString()));
             word = new StringBuilder("");
           }
-          // A non-glyph character goes through the word converter too, so a lone separator,
-          // punctuation glyph or space is mapped the same way as inside a word; a single space
-          // comes back unchanged because a blank word is returned as given.
-          sb.Append(convertMenkSoftToMongolOneWord(""+ch));
+          // A non-glyph character goes through the word converter too, so a punctuation glyph or
+          // space is mapped the same way as inside a word; a single space comes back unchanged
+          // because a blank word is returned as given. Two like bracket glyphs go in together, so
+          // that they merge into one double bracket.
+          if((ch == 0xE255 || ch == 0xE256) && nch == ch)
+          {
+            i++;
+            sb.Append(convertMenkSoftToMongolOneWord(""+ch+nch));
+          }
+          else
+          {
+            sb.Append(convertMenkSoftToMongolOneWord(""+ch));
+          }
         }
       }
 
@@ -608,7 +618,7 @@ class MenkSoftConverter {
     /// <summary>
     /// True for codes in the two private-use ranges used for letters, U+E264..U+E34F and
     /// U+E371..U+E40D. Punctuation, digits and the separator glyph below U+E264, and the gap
-    /// U+E350..U+E370, count as non-letters and so break words.
+    /// U+E350..U+E370, count as non-letters; all but the separator break words in convert.
     /// </summary>
     private static bool isMenkSoftMonglianCharacter(char character)
     {

@@ -319,8 +319,11 @@ namespace ToUnicodeMongolian
             String temp = word.Trim();
             int len = temp.Length;
             StringBuilder result = new StringBuilder();
+            // True when the character before i gave an output of its own, not as part of a pair.
+            bool previousAlone = false;
             for (int i = 0; i < len; i++)
             {
+                int start = i;
                 String value;
                 // Neighbours outside the word default to " ". A rule that compares them against
                 // Sainbilig codes therefore never matches at the word edges.
@@ -374,14 +377,13 @@ namespace ToUnicodeMongolian
                 }
                 else if ("\uE247".Equals(ch))
                 {
-                    if ("\uE247".Equals(ch0)
+                    if ("\uE247".Equals(ch0) && previousAlone
                         && ("\uE24E".Equals(nch) || "\uE24F".Equals(nch)
                         || "\uE250".Equals(nch)))
                     {
                         // This undoes the single character the previous 0xE247 appended, so the
-                        // pair 0xE247 0xE247 becomes "ᠬᠤ" rather than "ᠠᠬᠤ". It drops only one
-                        // character, so it relies on the earlier output being exactly one
-                        // character long.
+                        // pair 0xE247 0xE247 becomes "ᠬᠤ" rather than "ᠠᠬᠤ". That 0xE247 gave
+                        // its own output, which is exactly one character long.
                         result.Length -= 1;
                         value = "ᠬᠤ";
                         i += 1;
@@ -474,7 +476,7 @@ namespace ToUnicodeMongolian
                     else
                     {
                         if (("\uE247".Equals(ch00) || "\uE24C".Equals(ch00) || "\uE24E".Equals(ch00))
-                            && "\uE247".Equals(ch0) && "\uE248".Equals(nch))
+                            && "\uE247".Equals(ch0) && previousAlone && "\uE248".Equals(nch))
                         {
                             // This drops the last character of the output, which is what the
                             // preceding 0xE247 produced. The three-character pattern then yields a
@@ -612,6 +614,7 @@ namespace ToUnicodeMongolian
                     value = ch;
                 }
                 result.Append(value);
+                previousAlone = i == start;
             }
             String returnVal = result.ToString();
             // This is the vowel-harmony pass, and it runs on the whole converted word. Any

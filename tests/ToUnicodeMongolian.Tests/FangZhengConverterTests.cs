@@ -53,6 +53,7 @@ namespace ToUnicodeMongolian.Tests
         public void AsciiIsKeptAndBracketedTextIsSkipped()
         {
             Assert.Equal("a b.AB", Convert(false, 0x61, 0x20, 0x62, 0x2E, 0x5B, 0x78, 0x5D, 0x41, 0x42));
+            Assert.Equal("A", Convert(false, 0x41, 0x5B, 0x78));
         }
     }
 }

@@ -26,6 +26,11 @@ namespace ToUnicodeMongolian.Tests
         }
 
         [Theory]
+        // The separator is dropped before a detached final vowel, which carries its own U+180E,
+        // and is U+202F before a suffix glyph; two like bracket glyphs merge into one.
+        [InlineData("\uE264\uE263\uE26A", "\u1820\u180e\u1820")]
+        [InlineData("\uE264\uE263\uE289", "\u1820\u202f\u1824")]
+        [InlineData("\uE255\uE255\uE256\uE256", "\ufe3d\ufe3e")]
         [InlineData("\uE267\uE26C", "\u1820")]
         [InlineData("\uE266\uE276\uE2EB", "\u1820\u1829")]
         [InlineData("\uE266\uE27E\uE27E", "\u1820\u1822")]

@@ -7,6 +7,9 @@ namespace ToUnicodeMongolian.Tests
         [Theory]
         [InlineData("\uE246\uE247", "\u1820")]
         [InlineData("\uE247\uE247\uE24E", "\u182c\u1824")]
+        // A U+E247 already read as part of a pair keeps its output when the next one starts a rule.
+        [InlineData("\uE246\uE247\uE247\uE24E", "\u1820\u1820\u1824")]
+        [InlineData("\uE247\uE24E\uE247\uE24C\uE248", "\u1821\u1833\u182d")]
         [InlineData("\uE24E\uE248", "\u1824\u182d")]
         [InlineData("\uE24C\uE247", "\u1835\u1820")]
         public void GlyphsAreReadWithTheirNeighbours(string line, string expected)
