@@ -66,17 +66,17 @@ namespace ToUnicodeMongolian
                 int c2 = -1;
                 str = "";
 
-                // preChar actually holds the byte after the current one, or -1 at the last byte.
+                // nextChar holds the byte after the current one, or -1 at the last byte.
                 // Each branch below moves i to the last byte it used, and the for loop's i++ then
                 // steps past it.
                 int curChar = 0xff & fileContents[i];
-                int preChar = -1;
+                int nextChar = -1;
                 if (i < fileContents.Length - 1)
                 {
-                    preChar = 0xff & fileContents[i + 1];
+                    nextChar = 0xff & fileContents[i + 1];
                 }
                 // CR LF is kept as a line break. A lone CR or LF falls through and is dropped.
-                if (curChar == 0x0d && preChar == 0x0a)
+                if (curChar == 0x0d && nextChar == 0x0a)
                 {
                     i++;
                     unicodeSb.Append("\r\n");
@@ -137,7 +137,7 @@ namespace ToUnicodeMongolian
 
                     i += 2;
                 }
-                else if ((curChar == 0xA1) && (preChar == 0xBC))
+                else if ((curChar == 0xA1) && (nextChar == 0xBC))
                 {
                     if (!includeCommand)
                     {
@@ -177,7 +177,7 @@ namespace ToUnicodeMongolian
                         i++;
                     }
                 }
-                else if (curChar == 0xAA && preChar == 0xA1)
+                else if (curChar == 0xAA && nextChar == 0xA1)
                 {
                     // A block AA A1 ... AA A3 gives one letter. A 0x4A byte anywhere in it gives
                     // U+01F0, a 0x63 byte gives U+010D, and the check for 0x4A is made first. With
@@ -215,7 +215,7 @@ namespace ToUnicodeMongolian
                     }
                     i++;
                 }
-                else if (curChar == 0xAA && preChar == 0xAC)
+                else if (curChar == 0xAA && nextChar == 0xAC)
                 {
                     // A block AA AC ... AD BB yields U+026A only when it contains a 0x6A byte. The
                     // scan also stops at the end of the file.
@@ -247,7 +247,7 @@ namespace ToUnicodeMongolian
                     }
                     i++;
                 }
-                else if (curChar >= 0xA1 && curChar <= 0xfe && preChar != -1)
+                else if (curChar >= 0xA1 && curChar <= 0xfe && nextChar != -1)
                 {
                     byte[] temp = new byte[2];
                     temp[0] = fileContents[i];
@@ -263,7 +263,7 @@ namespace ToUnicodeMongolian
                     }
                     i++;
                 }
-                else if (curChar == 0x20 && preChar != 0x18) // "空格"
+                else if (curChar == 0x20 && nextChar != 0x18) // "空格"
                 {
                     str = "0020";
                 }
@@ -278,10 +278,9 @@ namespace ToUnicodeMongolian
                 }
                 else if (curChar >= 0x22 && curChar <= 0x7E)
                 {
-                    string str1 = "00";
                     byte[] temp = new byte[1];
                     temp[0] = fileContents[i];
-                    str = str1 + BytesToHexString(temp);
+                    str = "00" + BytesToHexString(temp);
                 }
                 if (str.Length != 0)
                 {
