@@ -23,13 +23,13 @@ namespace ToUnicodeMongolian
                 char character = lineOfText[a];
                 // Out-of-range neighbours read as a space, so the first and last characters never
                 // match any of the vowel or selector tests below.
-                char firstChar = ' ';
+                char previousChar = ' ';
                 if(a > 0){
-                    firstChar = lineOfText[a - 1];
+                    previousChar = lineOfText[a - 1];
                 }
-                char lastChar = ' ';
+                char nextChar = ' ';
                 if(a < textSize - 1){
-                    lastChar = lineOfText[a + 1];
+                    nextChar = lineOfText[a + 1];
                 }
                 // Only the first of a doubled pair is skipped, because the test looks ahead one
                 // character; a run of three identical selectors keeps one, since each dropped copy
@@ -40,19 +40,19 @@ namespace ToUnicodeMongolian
                      * A doubled U+1822 Mongolian I that follows a vowel (U+1820 to U+1827)
                      * is reduced by dropping the first of the pair.
                      */
-                    if (character == '\u1822' && lastChar == '\u1822' &&
-                        (firstChar == '\u1820' || firstChar == '\u1821' || firstChar == '\u1822' || firstChar == '\u1823' ||
-                        firstChar == '\u1824' || firstChar == '\u1825' || firstChar == '\u1826' || firstChar == '\u1827')) {
+                    if (character == '\u1822' && nextChar == '\u1822' &&
+                        (previousChar == '\u1820' || previousChar == '\u1821' || previousChar == '\u1822' || previousChar == '\u1823' ||
+                        previousChar == '\u1824' || previousChar == '\u1825' || previousChar == '\u1826' || previousChar == '\u1827')) {
                             
                         /* ignore */
 
                     /* Doubled free variation selectors and vowel separators (U+180B to U+180E)
                      * are reduced to one.
                      */
-                    } else if (((character == '\u180b') && (lastChar == '\u180b'))||
-                        ((character == '\u180c') && (lastChar == '\u180c'))||
-                        ((character == '\u180d') && (lastChar == '\u180d'))||
-                        ((character == '\u180e') && (lastChar == '\u180e'))) {
+                    } else if (((character == '\u180b') && (nextChar == '\u180b'))||
+                        ((character == '\u180c') && (nextChar == '\u180c'))||
+                        ((character == '\u180d') && (nextChar == '\u180d'))||
+                        ((character == '\u180e') && (nextChar == '\u180e'))) {
                         
                         /* ignore */
 
@@ -66,20 +66,20 @@ namespace ToUnicodeMongolian
                     // lookup sees whole runs and never a partial one.
                     if (mongolianWord.Length > 0) {
 
-                        String nineWord = mongolianWord.ToString();
-                        if (map.ContainsKey(nineWord)) {
-                            nineWord = map[nineWord].ToString();
+                        String word = mongolianWord.ToString();
+                        if (map.ContainsKey(word)) {
+                            word = map[word].ToString();
                         }
                         // A suffix found after mapping takes the place of the single space before
                         // it, which becomes U+202F. Only one plain space is replaced; a suffix at
                         // line start or after other punctuation stays as written.
-                        if (dagabvriMap.ContainsKey(nineWord)) {
+                        if (dagabvriMap.ContainsKey(word)) {
                             if ((correctLine.Length > 0) && (correctLine[correctLine.Length - 1] == ' ')) {
                                 correctLine.Length -= 1;
                                 correctLine.Append("\u202f");
                             }
                         }
-                        correctLine.Append(nineWord);
+                        correctLine.Append(word);
                         mongolianWord = new StringBuilder("");
 
                     }
@@ -100,11 +100,11 @@ namespace ToUnicodeMongolian
             // joining as inside the loop.
             if(mongolianWord.Length > 0){
 
-                String nineWord = mongolianWord.ToString();
-                if (map.ContainsKey(nineWord)){
-                    nineWord = map[nineWord].ToString();
+                String word = mongolianWord.ToString();
+                if (map.ContainsKey(word)){
+                    word = map[word].ToString();
                 }
-                if (dagabvriMap.ContainsKey(nineWord))
+                if (dagabvriMap.ContainsKey(word))
                 {
                     if ((correctLine.Length > 0) && (correctLine[correctLine.Length - 1] == ' '))
                     {
@@ -112,7 +112,7 @@ namespace ToUnicodeMongolian
                         correctLine.Append("\u202f");
                     }
                 }
-                correctLine.Append(nineWord);
+                correctLine.Append(word);
                 mongolianWord = new StringBuilder("");
 
             }
@@ -179,13 +179,13 @@ namespace ToUnicodeMongolian
                     mongolianWord.Append(character);
                 } else {
                     if (mongolianWord.Length > 0) {
-                        String nineWord = mongolianWord.ToString();
+                        String word = mongolianWord.ToString();
                         // Greater than zero, not zero or more, so a run that starts with U+202F is
                         // copied as it is.
-                        if (nineWord.IndexOf("\u202f") > 0){
-                            correctLine.Append(correctDagabvri(nineWord));
+                        if (word.IndexOf("\u202f") > 0){
+                            correctLine.Append(correctDagabvri(word));
                         } else {
-                            correctLine.Append(nineWord);
+                            correctLine.Append(word);
                         }
                         mongolianWord = new StringBuilder("");
                     }
@@ -197,8 +197,8 @@ namespace ToUnicodeMongolian
             // suffix ending the line is copied as it stands.
             if (mongolianWord.Length > 0) {
 
-                String nineWord = mongolianWord.ToString();
-                correctLine.Append(nineWord);
+                String word = mongolianWord.ToString();
+                correctLine.Append(word);
                 mongolianWord = new StringBuilder("");
 
             }
