@@ -266,11 +266,10 @@ namespace ToUnicodeMongolian
                     oneWord.Append(ch);
 
                     // A word normally closes at its last-form character. It stays open when the
-                    // next character is 0xE248, 0xE253, 0xE26E or 0xE294 (the decimal values
-                    // 57928, 57939, 57966 and 58004). Those characters must reach convertOneWord
-                    // together with the character before them, because its rules look at the
-                    // previous character.
-                    if (isSianBiligMonglianLastCharacter(ch) && nch != 57928 && nch != 57939 && nch != 57966 && nch != 58004)
+                    // next character is 0xE248, 0xE253, 0xE26E or 0xE294. Those characters must
+                    // reach convertOneWord together with the character before them, because its
+                    // rules look at the previous character.
+                    if (isSianBiligMonglianLastCharacter(ch) && nch != '\uE248' && nch != '\uE253' && nch != '\uE26E' && nch != '\uE294')
                     {
                         resultString.Append(convertOneWord(oneWord.ToString()));
                         // A fresh builder starts the next word. Without it, the converted
