@@ -601,11 +601,11 @@ class MenkSoftConverter {
           // just the first.
           if(item[0] == 0x1823)
           {
-            item = item.Replace(""+'\u1823', ""+'\u1824');
+            item = item.Replace('\u1823', '\u1824');
           }
           else if(item[0] == 0x1825)
           {
-            item = item.Replace(""+'\u1825', ""+'\u1826');
+            item = item.Replace('\u1825', '\u1826');
           }
         }
 
@@ -622,17 +622,17 @@ class MenkSoftConverter {
     /// </summary>
     private static bool isMenkSoftMonglianCharacter(char character)
     {
-      bool is_exits = false;
+      bool returnValue = false;
       if(character >= 0xE264 && character <= 0xE34F)
       {
-        is_exits = true;
+        returnValue = true;
       }
       if(character >= 0xE371 && character <= 0xE40D)
       {
-        is_exits = true;
+        returnValue = true;
 
       }
-      return is_exits;
+      return returnValue;
     }
 
     /// <summary>
@@ -641,7 +641,7 @@ class MenkSoftConverter {
     /// </summary>
     private static bool isMenkSoftMonglianLastCharacter(char ch)
     {
-      bool is_exits = false;
+      bool returnValue = false;
       if(0xE264 == ch || 0xE265 == ch || 0xE268 == ch || 0xE269 == ch
         || 0xE26A == ch || 0xE26B == ch || 0xE270 == ch || 0xE273 == ch
         || 0xE274 == ch || 0xE279 == ch || 0xE275 == ch || 0xE27B == ch
@@ -661,10 +661,10 @@ class MenkSoftConverter {
         || 0xE346 == ch
         )
       {
-        is_exits = true;
+        returnValue = true;
       }
 
-      return is_exits;
+      return returnValue;
     }
 
 
